@@ -14,6 +14,10 @@ namespace GalreVan
 		private System.Windows.Forms.Button btnCircleMovLeft;
 		private System.Windows.Forms.Button btnCircleMovBottom;
 		private System.Windows.Forms.Button btnCircleMovTop;
+		private System.Windows.Forms.Button btnLeftLineMovLeft;
+		private System.Windows.Forms.Button btnLeftLineMovRight;
+		private System.Windows.Forms.Button btnRightLineMovLeft;
+		private System.Windows.Forms.Button btnRightLineMovRight;
 		private System.Windows.Forms.GroupBox groupBox4;
 		private System.Windows.Forms.TrackBar trackBarChangeWndSize;
 		private System.Windows.Forms.TrackBar trackBarMovCircleLeft;
@@ -183,6 +187,10 @@ namespace GalreVan
 			this.btnCircleMovLeft = new System.Windows.Forms.Button();
 			this.btnCircleMovBottom = new System.Windows.Forms.Button();
 			this.btnCircleMovTop = new System.Windows.Forms.Button();
+			this.btnLeftLineMovLeft = new System.Windows.Forms.Button();
+			this.btnLeftLineMovRight = new System.Windows.Forms.Button();
+			this.btnRightLineMovLeft = new System.Windows.Forms.Button();
+			this.btnRightLineMovRight = new System.Windows.Forms.Button();
 			this.groupBox4 = new System.Windows.Forms.GroupBox();
 			this.trackBarChangeWndSize = new System.Windows.Forms.TrackBar();
 			this.trackBarMovCircleTop = new System.Windows.Forms.TrackBar();
@@ -258,6 +266,46 @@ namespace GalreVan
 			this.btnCircleMovTop.UseVisualStyleBackColor = true;
 			this.btnCircleMovTop.Click += new System.EventHandler(this.btnCircleMovTop_Click);
 			// 
+			// btnLeftLineMovLeft
+			// 
+			this.btnLeftLineMovLeft.Location = new System.Drawing.Point(0, 160);
+			this.btnLeftLineMovLeft.Name = "btnLeftLineMovLeft";
+			this.btnLeftLineMovLeft.Size = new System.Drawing.Size(46, 29);
+			this.btnLeftLineMovLeft.TabIndex = 5;
+			this.btnLeftLineMovLeft.Text = "<左线";
+			this.btnLeftLineMovLeft.UseVisualStyleBackColor = true;
+			this.btnLeftLineMovLeft.Click += new System.EventHandler(this.btnLeftLineMovLeft_Click);
+			// 
+			// btnLeftLineMovRight
+			// 
+			this.btnLeftLineMovRight.Location = new System.Drawing.Point(48, 160);
+			this.btnLeftLineMovRight.Name = "btnLeftLineMovRight";
+			this.btnLeftLineMovRight.Size = new System.Drawing.Size(46, 29);
+			this.btnLeftLineMovRight.TabIndex = 6;
+			this.btnLeftLineMovRight.Text = "左线>";
+			this.btnLeftLineMovRight.UseVisualStyleBackColor = true;
+			this.btnLeftLineMovRight.Click += new System.EventHandler(this.btnLeftLineMovRight_Click);
+			// 
+			// btnRightLineMovLeft
+			// 
+			this.btnRightLineMovLeft.Location = new System.Drawing.Point(143, 160);
+			this.btnRightLineMovLeft.Name = "btnRightLineMovLeft";
+			this.btnRightLineMovLeft.Size = new System.Drawing.Size(46, 29);
+			this.btnRightLineMovLeft.TabIndex = 7;
+			this.btnRightLineMovLeft.Text = "<右线";
+			this.btnRightLineMovLeft.UseVisualStyleBackColor = true;
+			this.btnRightLineMovLeft.Click += new System.EventHandler(this.btnRightLineMovLeft_Click);
+			// 
+			// btnRightLineMovRight
+			// 
+			this.btnRightLineMovRight.Location = new System.Drawing.Point(191, 160);
+			this.btnRightLineMovRight.Name = "btnRightLineMovRight";
+			this.btnRightLineMovRight.Size = new System.Drawing.Size(46, 29);
+			this.btnRightLineMovRight.TabIndex = 8;
+			this.btnRightLineMovRight.Text = "右线>";
+			this.btnRightLineMovRight.UseVisualStyleBackColor = true;
+			this.btnRightLineMovRight.Click += new System.EventHandler(this.btnRightLineMovRight_Click);
+			// 
 			// groupBox4
 			// 
 			this.groupBox4.BackColor = System.Drawing.Color.Transparent;
@@ -317,6 +365,10 @@ namespace GalreVan
 			this.Controls.Add(this.groupBox4);
 			this.Controls.Add(this.btnCircleMovLeft);
 			this.Controls.Add(this.groupBox3);
+			this.Controls.Add(this.btnLeftLineMovLeft);
+			this.Controls.Add(this.btnLeftLineMovRight);
+			this.Controls.Add(this.btnRightLineMovLeft);
+			this.Controls.Add(this.btnRightLineMovRight);
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
 			this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
 			this.MaximizeBox = false;

@@ -97,9 +97,21 @@ namespace GalreVan.Tests
 		}
 
 		[Test]
+		public void LineButtonsMoveBothEndsOfTheirOwnLine3px()
+		{
+			FrmModifyPos dialog = OpenDialog();
+			Size left = new Size(-3, 0), right = new Size(3, 0);
+			Assert.AreEqual(new[] { Size.Empty, Size.Empty, left, left, Size.Empty, Size.Empty }, Click(dialog, "btnLeftLineMovLeft"));
+			Assert.AreEqual(new[] { Size.Empty, Size.Empty, right, right, Size.Empty, Size.Empty }, Click(dialog, "btnLeftLineMovRight"));
+			Assert.AreEqual(new[] { Size.Empty, Size.Empty, Size.Empty, Size.Empty, left, left }, Click(dialog, "btnRightLineMovLeft"));
+			Assert.AreEqual(new[] { Size.Empty, Size.Empty, Size.Empty, Size.Empty, right, right }, Click(dialog, "btnRightLineMovRight"));
+		}
+
+		[Test]
 		public void CircleSlidersMoveTheCircleAndLayTheLinesOutAgain()
 		{
 			FrmModifyPos dialog = OpenDialog();
+			Click(dialog, "btnLeftLineMovLeft");
 			Point before = FrmMain.ptCirclePos;
 			Scroll(dialog, "trackBarMovCircleLeft", 4);
 			Assert.AreEqual(new Point(before.X + 4, before.Y), FrmMain.ptCirclePos);
