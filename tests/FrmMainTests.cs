@@ -43,12 +43,17 @@ namespace GalreVan.Tests
 			return (T)dialog.Controls.Find(name, true)[0];
 		}
 
+		private static Point[] Points()
+		{
+			return new Point[] { FrmMain.ptCirclePos, FrmMain.ptCircle, FrmMain.ptLeftRedLineStart, FrmMain.ptLeftRedLineEnd, FrmMain.ptRightRedLineStart, FrmMain.ptRightRedLineEnd };
+		}
+
 		// Clicks a button of the dialog and returns how far the circle's and the lines' points moved.
 		private static Size[] Click(FrmModifyPos dialog, string button)
 		{
-			Point[] before = { FrmMain.ptCirclePos, FrmMain.ptCircle, FrmMain.ptLeftRedLineStart, FrmMain.ptLeftRedLineEnd, FrmMain.ptRightRedLineStart, FrmMain.ptRightRedLineEnd };
+			Point[] before = Points();
 			Find<Button>(dialog, button).PerformClick();
-			Point[] after = { FrmMain.ptCirclePos, FrmMain.ptCircle, FrmMain.ptLeftRedLineStart, FrmMain.ptLeftRedLineEnd, FrmMain.ptRightRedLineStart, FrmMain.ptRightRedLineEnd };
+			Point[] after = Points();
 			Size[] moves = new Size[before.Length];
 			for (int i = 0; i < moves.Length; i++)
 			{
