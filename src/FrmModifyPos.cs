@@ -208,7 +208,7 @@ namespace GalreVan
 			this.groupBox3.BackColor = System.Drawing.Color.Transparent;
 			this.groupBox3.Controls.Add(this.trackBarMovCircleLeft);
 			this.groupBox3.Location = new System.Drawing.Point(339, 303);
-			this.groupBox3.Name = "groupBox1";
+			this.groupBox3.Name = "groupBox3";
 			this.groupBox3.Size = new System.Drawing.Size(334, 116);
 			this.groupBox3.TabIndex = 2;
 			this.groupBox3.TabStop = false;
@@ -311,7 +311,7 @@ namespace GalreVan
 			this.groupBox4.BackColor = System.Drawing.Color.Transparent;
 			this.groupBox4.Controls.Add(this.trackBarChangeWndSize);
 			this.groupBox4.Location = new System.Drawing.Point(44, 303);
-			this.groupBox4.Name = "groupBox2";
+			this.groupBox4.Name = "groupBox4";
 			this.groupBox4.Size = new System.Drawing.Size(334, 94);
 			this.groupBox4.TabIndex = 3;
 			this.groupBox4.TabStop = false;
