@@ -119,8 +119,7 @@ namespace GalreVan
 			// The slider value is an offset added to the current position on every Scroll event,
 			// not an absolute position, so the same value moves the circle again each time. With
 			// the default maximum, values run from -10 to 10.
-			int i = trackBarMovCircleLeft.Value;
-			FrmMain.ptCirclePos = new Point(FrmMain.ptCirclePos.X + i , FrmMain.ptCirclePos.Y);			
+			FrmMain.ptCirclePos = new Point(FrmMain.ptCirclePos.X + trackBarMovCircleLeft.Value, FrmMain.ptCirclePos.Y);			
 		
 			// The centre is taken as 30 px right of and below ptCirclePos. Each guide line sits
 			// 310 px either side of it and spans the client area from top to bottom. With
@@ -142,8 +141,7 @@ namespace GalreVan
 
 		private void trackBarMovCircleTop_Scroll(object sender, System.EventArgs e)
 		{
-			int i = trackBarMovCircleTop.Value;
-			FrmMain.ptCirclePos = new Point(FrmMain.ptCirclePos.X , FrmMain.ptCirclePos.Y + i);			
+			FrmMain.ptCirclePos = new Point(FrmMain.ptCirclePos.X , FrmMain.ptCirclePos.Y + trackBarMovCircleTop.Value);			
 			
 			// Same layout as the horizontal slider: centre at ptCirclePos + 30, lines at centre ±
 			// 310.
